@@ -1,0 +1,52 @@
+namespace SourceSafeTypeLib {
+    using System;
+    using System.Runtime.CompilerServices;
+    using System.Runtime.InteropServices;
+    
+    
+    [Guid("783CD4EC-9D54-11CF-B8EE-00608CC9A71F")]
+    [ComImport()]
+    [ClassInterface(ClassInterfaceType.None)]
+    public class VSSVersionClass : IVSSVersion, VSSVersion, IVSSVersionOld {
+        
+        extern string IVSSVersionOld.Username {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        extern int IVSSVersionOld.VersionNumber {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern string IVSSVersionOld.Action {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        extern System.DateTime IVSSVersionOld.Date {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        extern string IVSSVersionOld.Comment {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        extern string IVSSVersionOld.Label {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        extern VSSItem IVSSVersionOld.VSSItem {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+    }
+}
