@@ -630,6 +630,57 @@ namespace SourceSafeTypeLib
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void Delete();
         
+        [DispIdAttribute(2)]
+        public virtual extern string Name
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: InAttribute()]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispIdAttribute(3)]
+        public virtual extern string Password
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: InAttribute()]
+            [param: MarshalAs(UnmanagedType.BStr)]
+            set;
+        }
+        
+        [DispIdAttribute(4)]
+        public virtual extern bool ReadOnly
+        {
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+            [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [param: InAttribute()]
+            set;
+        }
+        
+        [DispIdAttribute(5)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        public virtual extern int get_ProjectRights(
+                    [MarshalAs(UnmanagedType.BStr)]
+                    [InAttribute()]
+                    string Project = "$/");
+        
+        [DispIdAttribute(5)]
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        [System.Runtime.CompilerServices.SpecialNameAttribute()]
+        public virtual extern void set_ProjectRights(
+                    [Optional()]
+                    [MarshalAs(UnmanagedType.BStr)]
+                    [DefaultParameterValueAttribute("$/")]
+                    [InAttribute()]
+                    string Project, 
+                    [InAttribute()]
+                    int pProjectRights);
+        
         [DispIdAttribute(6)]
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void RemoveProjectRights(

@@ -17,7 +17,7 @@ namespace IVSSLibrary
         private static long Flag_FileTypeAuto = 0x00100000;
 
         private static long Flag_EOL_CR = 0x00000010;
-        private static long Flag_EOL_CRLF = 0x00000020;
+        private static long Flag_EOL_CRLF = 0x00000030;
         private static long Flag_EOL_LF = 0x00000020;
 
         private static long Flag_CompareFileFull = 0x00000200;

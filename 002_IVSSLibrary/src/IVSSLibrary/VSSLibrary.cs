@@ -729,7 +729,7 @@ namespace IVSSLibrary
 			SourceSafeTypeLib.VSSItem Project = VSS_Database.get_VSSItem(ProjectPath,false);
 			DatabaseGetItemCount++;
 
-			foreach (SourceSafeTypeLib.VSSItem Item in Project.get_Items(true))
+			foreach (SourceSafeTypeLib.VSSItem Item in Project[true])
 			{
 				if (Item.Deleted) j++;
 				GetItemDeletedCount++;
@@ -742,7 +742,7 @@ namespace IVSSLibrary
 			{
 				i=0;
 
-				foreach (SourceSafeTypeLib.VSSItem Item in Project.get_Items(true))
+				foreach (SourceSafeTypeLib.VSSItem Item in Project[true])
 				{
 					if (Item.Deleted)
 					{
@@ -1263,7 +1263,7 @@ namespace IVSSLibrary
 				SourceSafeTypeLib.IVSSItems ProjectItems;
 
 				SourceSafeTypeLib.VSSItem ProjectI = VSS_Database.get_VSSItem(ProjectPath,ItemIsDeleted);
-				ProjectItems = ProjectI.get_Items(IncludeDeleted);
+				ProjectItems = ProjectI[IncludeDeleted];
 
 				DatabaseGetItemCount++;
 
@@ -1911,7 +1911,7 @@ namespace IVSSLibrary
 				}
 				else
 				{
-					SourceSafeTypeLib.IVSSItems ChildItems=item.get_Items(false) as SourceSafeTypeLib.IVSSItems;
+					SourceSafeTypeLib.IVSSItems ChildItems=item[false] as SourceSafeTypeLib.IVSSItems;
 					foreach (SourceSafeTypeLib.VSSItem child in ChildItems) 
 						FillLabelsByAPI(child.Spec);
 				}

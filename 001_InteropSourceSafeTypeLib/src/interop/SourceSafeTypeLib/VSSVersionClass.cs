@@ -9,6 +9,60 @@ namespace SourceSafeTypeLib {
     [ClassInterface(ClassInterfaceType.None)]
     public class VSSVersionClass : IVSSVersion, VSSVersion, IVSSVersionOld {
         
+        [DispId(1)]
+        public virtual extern string Username {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispId(2)]
+        public virtual extern int VersionNumber {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(3)]
+        public virtual extern string Action {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispId(4)]
+        public virtual extern System.DateTime Date {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            get;
+        }
+
+        [DispId(5)]
+        public virtual extern string Comment {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispId(6)]
+        public virtual extern string Label {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
+        [DispId(7)]
+        public virtual extern VSSItem VSSItem {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.Interface)]
+            get;
+        }
+
+        [DispId(8)]
+        public virtual extern string LabelComment {
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
         extern string IVSSVersionOld.Username {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.BStr)]
