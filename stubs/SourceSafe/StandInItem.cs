@@ -95,7 +95,7 @@ namespace SourceSafeStandIn
 
 			if (Local.Length == 0) Local = LocalSpec;
 			Directory.CreateDirectory(Local);
-			foreach (Place Child in Node.Children.Where(Child => !Child.Deleted && !Child.Node.IsProject))
+			foreach (Place Child in Node.Children.Where(Each => !Each.Deleted && !Each.Node.IsProject))
 			{
 				File.WriteAllBytes(Path.Combine(Local,Child.Name),Child.Node.Latest.Content);
 			}
