@@ -476,8 +476,7 @@ namespace IVSSLibrary.Tests
 
 			Assert.Equal("$/A/B",VSSLibrary.GetProjectPath("$/A/B/f.txt"));
 			Assert.Equal(Folder,VSSLibrary.FilePath(LocalPath));
-			Assert.Equal(LocalPath,VSSLibrary.FilePath(LocalPath) + VSSLibrary.FileName(LocalPath));
-			Assert.EndsWith("f.txt",VSSLibrary.FileName(LocalPath));
+			Assert.Equal("f.txt",VSSLibrary.FileName(LocalPath));
 		}
 	}
 }

@@ -321,7 +321,7 @@ namespace IVSSLibrary
 				SourceSafeTypeLib.VSSItem VersionItem = Item.get_Version(VersionNumber);
 				DatabaseGetVersionCount++;
 
-				VersionItem.Checkout(Comment,LocalPath,0);
+				VersionItem.Checkout(Comment,LocalPath,Flags);
 				CheckOutItemCount++;
 			}
 			catch (Exception e)
@@ -351,7 +351,7 @@ namespace IVSSLibrary
 				SourceSafeTypeLib.VSSItem VersionItem = Item.get_Version(VersionLabelCount);
 				GetItemVersionCount++;
 
-				VersionItem.Checkout(Comment,LocalPath,0);
+				VersionItem.Checkout(Comment,LocalPath,Flags);
 				CheckOutItemCount++;
 			}
 			catch (Exception e)
@@ -410,14 +410,14 @@ namespace IVSSLibrary
 		/// <param name="ProjectPath"></param>
 		/// <param name="Comment"></param>
 		/// <returns></returns>
-		public void CreateProjectRecursive(string ProjectPath,string Comment)
+		public string CreateProjectRecursive(string ProjectPath,string Comment)
 		{
 			string[] arr = ProjectPath.Split(new char[]{'/'});
             string path = string.Empty;
 			string CreatedObject = string.Empty;
 			string ParentObject = string.Empty;
 
-			if (arr.Length <= 0) return;
+			if (arr.Length <= 0) return "";
 			
 			//If the item is several projects deep, this loop will create each project
 			//if they do not already exist.
@@ -427,9 +427,12 @@ namespace IVSSLibrary
 				ParentObject = GetProjectPath(path) + "/";
 
 				if (!(ItemExists(path))) CreatedObject = CreateProject(ParentObject,arr[i],Comment);
+				if (CreatedObject.Length > 0) return CreatedObject;
 
 				System.Diagnostics.Trace.WriteLine(path);
 			}
+
+			return "";
 		}
 
 		/// <summary>
@@ -1832,7 +1835,7 @@ namespace IVSSLibrary
 						Label=m.Groups[1].Value;
 
 						System.Text.RegularExpressions.RegexOptions RO=System.Text.RegularExpressions.RegexOptions.None;
-						string REPathStr=@"\[(" + ItemPath.Replace("$","\\$") + @".*)\]";
+						string REPathStr=@"\[(" + Regex.Escape(ItemPath) + @".*)\]";
 						Regex RPath=new Regex(REPathStr, RO);
 						MatchCollection MPath=RPath.Matches(TextFile);
 
@@ -1858,7 +1861,7 @@ namespace IVSSLibrary
 							htLabels[Label]=ItemList;
 						}
 					}
-					else break;
+					else continue;
 				}
 			}
 			catch (Exception e)
@@ -1913,7 +1916,10 @@ namespace IVSSLibrary
 				{
 					SourceSafeTypeLib.IVSSItems ChildItems=item[false] as SourceSafeTypeLib.IVSSItems;
 					foreach (SourceSafeTypeLib.VSSItem child in ChildItems) 
-						FillLabelsByAPI(child.Spec);
+					{
+						string Results=FillLabelsByAPI(child.Spec);
+						if (Results.Length>0) return Results;
+					}
 				}
 			}
 			catch (Exception e)
@@ -1998,7 +2004,7 @@ namespace IVSSLibrary
 		{
 			//Get the filename only
 			string strDirectory = FilePath(strFullPath);
-			string strFileName = strFullPath.Substring(strDirectory.Length);
+			string strFileName = strFullPath.Substring(strDirectory.Length).TrimStart(Path.DirectorySeparatorChar,Path.AltDirectorySeparatorChar);
 
 			return strFileName;
 		}
