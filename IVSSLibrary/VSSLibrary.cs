@@ -582,7 +582,7 @@ namespace IVSSLibrary
 		/// <returns></returns>
 		public string GetCheckOutInfo(out string[,] CheckOutData,string FilePath)
 		{
-			int i,j;
+			int i;
 
 			SourceSafeTypeLib.VSSItem CheckOutFile = VSS_Database.get_VSSItem(FilePath,false);
 			DatabaseGetItemCount++;
@@ -1834,9 +1834,8 @@ namespace IVSSLibrary
 					{
 						Label=m.Groups[1].Value;
 
-						System.Text.RegularExpressions.RegexOptions RO=System.Text.RegularExpressions.RegexOptions.None;
 						string REPathStr=@"\[(" + Regex.Escape(ItemPath) + @".*)\]";
-						Regex RPath=new Regex(REPathStr, RO);
+						Regex RPath=new Regex(REPathStr);
 						MatchCollection MPath=RPath.Matches(TextFile);
 
 						for(int i=0; i<MPath.Count; i++) 
@@ -1914,7 +1913,7 @@ namespace IVSSLibrary
 				}
 				else
 				{
-					SourceSafeTypeLib.IVSSItems ChildItems=item[false] as SourceSafeTypeLib.IVSSItems;
+					SourceSafeTypeLib.IVSSItems ChildItems=item[false];
 					foreach (SourceSafeTypeLib.VSSItem child in ChildItems) 
 					{
 						string Results=FillLabelsByAPI(child.Spec);
@@ -1982,10 +1981,8 @@ namespace IVSSLibrary
 				ss_item = VSS_Database.get_VSSItem(vssItem, false);
 				bRet = ss_item != null;
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string s = ex.Message;
-				s="";
 				bRet = false;
 			}
 
