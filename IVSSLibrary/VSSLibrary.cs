@@ -337,18 +337,18 @@ namespace IVSSLibrary
 		/// </summary>
 		/// <param name="Comment"></param>
 		/// <param name="ItemPath"></param>
-		/// <param name="VersionLabelCount"></param>
+		/// <param name="VersionLabel"></param>
 		/// <param name="LocalPath"></param>
 		/// <param name="Flags"></param>
 		/// <returns></returns>
-		public string CheckOutVersionByLabel(string Comment,string ItemPath,string VersionLabelCount,string LocalPath,int Flags)
+		public string CheckOutVersionByLabel(string Comment,string ItemPath,string VersionLabel,string LocalPath,int Flags)
 		{
 			try		
 			{
 				SourceSafeTypeLib.VSSItem Item = VSS_Database.get_VSSItem(ItemPath,false);
 				DatabaseGetItemCount++;
 
-				SourceSafeTypeLib.VSSItem VersionItem = Item.get_Version(VersionLabelCount);
+				SourceSafeTypeLib.VSSItem VersionItem = Item.get_Version(VersionLabel);
 				GetItemVersionCount++;
 
 				VersionItem.Checkout(Comment,LocalPath,Flags);
@@ -1235,10 +1235,10 @@ namespace IVSSLibrary
 			{
 				if (Deleted) return "";
 
-				SourceSafeTypeLib.VSSItem ItemPath = VSS_Database.get_VSSItem(ProjectPath,Deleted);
+				SourceSafeTypeLib.VSSItem ProjectItem = VSS_Database.get_VSSItem(ProjectPath,Deleted);
 				DatabaseGetItemCount++;
 
-				WorkingFolder = ItemPath.LocalSpec;
+				WorkingFolder = ProjectItem.LocalSpec;
 				SetItemCheckOutFolderCount++;
 
 				return "";
@@ -1396,10 +1396,10 @@ namespace IVSSLibrary
 
 			try		
 			{
-				SourceSafeTypeLib.VSSItem SharedFile = VSS_Database.get_VSSItem(FilePath,true);
+				SourceSafeTypeLib.VSSItem Item = VSS_Database.get_VSSItem(FilePath,true);
 				DatabaseGetItemCount++;
 
-				Deleted = SharedFile.Deleted;
+				Deleted = Item.Deleted;
 				GetItemDeletedCount++;
 
 				return "";
