@@ -4,9 +4,9 @@ namespace IVSSLibrary
 {
     public class VSSFlags
     {
-        private static long Flag_NotCheckedOut = 0x00000000;
-        private static long Flag_CheckedOutMe = 0x00000002;
-        private static long Flag_CheckedOut = 0x00000001;
+        private static long Flag_NotCheckedOut = (long)CheckOutStatus.VSSFILE_NOTCHECKEDOUT;
+        private static long Flag_CheckedOutMe = (long)CheckOutStatus.VSSFILE_CHECKEDOUT_ME;
+        private static long Flag_CheckedOut = (long)CheckOutStatus.VSSFILE_CHECKEDOUT;
 
         private static long Flag_CheckInUnChangedNo = 0x03000000;
         private static long Flag_CheckInUnChangedYes = 0x02000000;
@@ -47,12 +47,12 @@ namespace IVSSLibrary
         private static long Flag_DeleteLocalCopyNo = 0x00040000;
         private static long Flag_DeleteLocalCopyNoReplace = 0x000C0000;
 
-        private static long Flag_Rights_AddRename = 0x00000004;
-        private static long Flag_Rights_All = 0x0000000F;
-        private static long Flag_Rights_CheckInOut = 0x00000002;
-        private static long Flag_Rights_Destroy = 0x00000008;
-        private static long Flag_Rights_Inherited = 0x00000010;
-        private static long Flag_Rights_ReadOnly = 0x00000001;
+        private static long Flag_Rights_AddRename = (long)VSSRights.VSSRIGHTS_ADDRENREM;
+        private static long Flag_Rights_All = (long)VSSRights.VSSRIGHTS_ALL;
+        private static long Flag_Rights_CheckInOut = (long)VSSRights.VSSRIGHTS_CHKUPD;
+        private static long Flag_Rights_Destroy = (long)VSSRights.VSSRIGHTS_DESTROY;
+        private static long Flag_Rights_Inherited = (long)VSSRights.VSSRIGHTS_INHERITED;
+        private static long Flag_Rights_ReadOnly = (long)VSSRights.VSSRIGHTS_READ;
 
         private static long Flag_GetLocalCopyYes = 0x04000000;
         private static long Flag_GetLocalCopyNo = 0x08000000;
